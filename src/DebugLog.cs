@@ -1,0 +1,7 @@
+internal sealed class DebugLog
+{   
+    [System.Diagnostics.Conditional("DEBUG")]
+    public static void Log(string idTag)
+    {
+    }
+}

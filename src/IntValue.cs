@@ -1,0 +1,123 @@
+using System;
+
+internal sealed class IntValue : ValueNode
+{
+	private int storedValue;
+
+	public int GetValue()
+	{
+		return storedValue;
+	}
+
+	public void SetValue(int value)
+	{
+		storedValue = value;
+	}
+
+	public override object GetBoxedValue()
+	{
+		return GetValue();
+	}
+
+	public override void SetValue(object value)
+	{
+		if (value is long)
+		{
+			SetValue((int)(long)value);
+		}
+		else if (value is ushort)
+		{
+			SetValue((ushort)value);
+		}
+		else if (value is uint)
+		{
+			SetValue((int)(uint)value);
+		}
+		else if (value is ulong)
+		{
+			SetValue((int)(ulong)value);
+		}
+		else if (value is float)
+		{
+			SetValue((int)(float)value);
+		}
+		else if (value is double)
+		{
+			SetValue((int)(double)value);
+		}
+		else
+		{
+			SetValue(Convert.ToInt32(value));
+		}
+	}
+
+	public override ValueNode Clone()
+	{
+		IntValue copy = new IntValue();
+		copy.SetValue(storedValue);
+		copy.Tag(Tag());
+		return copy;
+	}
+
+	public override ValueKind GetKind()
+	{
+		return ValueKind.Int32;
+	}
+
+	public override ValueNode SetValue(ValueNode source)
+	{
+		Tag(source.Tag());
+		ValueNode node = source;
+		switch (node.GetKind())
+		{
+		case ValueKind.Boolean:
+			SetValue(Convert.ToByte(((BoolNode)(object)node).GetValue()));
+			break;
+		case ValueKind.Byte:
+			SetValue((int)((ByteValueHolder)(object)node).Value());
+			break;
+		case ValueKind.Int16:
+			SetValue((int)((Int16Value)(object)node).GetValue());
+			break;
+		case ValueKind.Int32:
+			SetValue(((IntValue)(object)node).GetValue());
+			break;
+		case ValueKind.SByte:
+			SetValue((int)((SByteValue)(object)node).GetSByte());
+			break;
+		case ValueKind.Decimal:
+			SetValue((int)((DecimalValue)(object)node).GetValue());
+			break;
+		case ValueKind.Int64:
+			SetValue(Convert.ToInt32(((Int64Value)(object)node).GetLongValue()));
+			break;
+		case ValueKind.Enum:
+			SetValue(Convert.ToInt32((object)((EnumValueBox)(object)node).GetValue()));
+			break;
+		case ValueKind.Object:
+			SetValue(Convert.ToInt32(((ObjectValue)(object)node).Value()));
+			break;
+		case ValueKind.IntPtr:
+			SetValue((int)((IntPtrValue)(object)node).GetPointer());
+			break;
+		case ValueKind.UIntPtr:
+			SetValue((int)(uint)((UIntPtrValue)(object)node).GetUIntPtrValue());
+			break;
+		case ValueKind.Float:
+			SetValue((int)((FloatNode)(object)node).GetValue());
+			break;
+		case ValueKind.Double:
+			SetValue((int)((DoubleNode)(object)node).GetValue());
+			break;
+		case ValueKind.UInt64:
+			SetValue((int)((UInt64Value)(object)node).Value());
+			break;
+		case ValueKind.UInt32:
+			SetValue((int)((UIntValue)(object)node).Value());
+			break;
+		default:
+			throw new ArgumentOutOfRangeException();
+		}
+		return this;
+	}
+}
