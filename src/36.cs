@@ -3,6 +3,14 @@ internal abstract class ValueNode {
     /// Private, so derived node classes cannot read this field directly.
     /// </summary>
     private System.Type valueType;
+    public System.Type GetValueType() {
+        return valueType;
+    }
+    public void SetValueType(System.Type value) {
+        valueType = value;
+    }
+    public abstract ValueKind GetKind();
+    public abstract object GetBoxedValue();
     public abstract void SetValue(object value);
     public abstract ValueNode SetValue(ValueNode value);
     public abstract ValueNode Clone();

@@ -510,7 +510,7 @@ internal sealed class ItemCollection
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "<=TEJ%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 }
 
@@ -640,7 +640,7 @@ internal sealed class PortConfig : IComparable
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "\\[i7]%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void Initialize(string name, string mark, string code, bool secureAccess, int channelCount, List<ValueRange> ranges, SweepRange format, FrameDecoder decoder)
@@ -659,7 +659,7 @@ internal sealed class PortConfig : IComparable
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "S@&h;%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 }
 
@@ -907,7 +907,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "0HCW6%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void LoadOptions()
@@ -918,7 +918,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "IIIaX%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void RefreshOptions()
@@ -929,7 +929,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "XTo=H%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void ApplyOptions()
@@ -940,7 +940,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = ",lnJd%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void UpdateState()
@@ -951,7 +951,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "TE#H4%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void StoreSelection()
@@ -962,7 +962,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = ":]_+;%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void OnFormLoad(object sender, EventArgs e)
@@ -975,7 +975,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "h&Qt9%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void OnConfirmClick(object sender, EventArgs e)
@@ -988,7 +988,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "ll6KG%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void OnCancelClick(object sender, EventArgs e)
@@ -1001,7 +1001,7 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = ".j#63%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 
 	private void InitializeComponent()
@@ -1012,6 +1012,6 @@ public sealed class MainForm2 : Form
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
 		string key = "ReI='%1NgY";
-		engine.Run(stream, key, args);
+		engine.Invoke(stream, key, args);
 	}
 }

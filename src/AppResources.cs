@@ -15,7 +15,7 @@ internal sealed class AppResources
 	{
 		if (object.ReferenceEquals(resourceMan, null))
 		{
-			ResourceManager resourceManager = new ResourceManager(StringTable.Get(-316871709), typeof(AppResources).Assembly);
+			ResourceManager resourceManager = new ResourceManager(StringStore.Get(-316871709), typeof(AppResources).Assembly);
 			resourceMan = resourceManager;
 		}
 		return resourceMan;

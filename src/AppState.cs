@@ -31,7 +31,7 @@ internal sealed class AppState
 
 	static AppState()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "W<s%E%1NgY", null);
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "W<s%E%1NgY", null);
 	}
 
 	public static void AddStarted(StateHandler handler)
@@ -88,26 +88,26 @@ internal sealed class AppState
 
 	public static void Start()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "*<ci^%1NgY", null);
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "*<ci^%1NgY", null);
 	}
 
 	public static void Stop()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "NWfh%%1NgY", null);
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "NWfh%%1NgY", null);
 	}
 
 	public static void RaiseStarting(object sender, CancelEventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "mf<h-%1NgY", new object[2] { sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "mf<h-%1NgY", new object[2] { sender, e });
 	}
 
 	public static void RaiseStarted(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "TE#B2%1NgY", new object[2] { sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "TE#B2%1NgY", new object[2] { sender, e });
 	}
 
 	public static void Reset()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "X98qB%1NgY", null);
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "X98qB%1NgY", null);
 	}
 }

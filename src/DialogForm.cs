@@ -21,36 +21,36 @@ public sealed class DialogForm : Form
     private void OnConfirmClick(object sender, EventArgs e)
     {
         object[] args = new object[] { this, sender, e };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "N*?c&%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "N*?c&%1NgY", args);
     }
 
     private void OnCancelClick(object sender, EventArgs e)
     {
         object[] args = new object[] { this, sender, e };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "fi8Lm%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "fi8Lm%1NgY", args);
     }
 
     private void OnTextChanged(object sender, EventArgs e)
     {
         object[] args = new object[] { this, sender, e };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "+&NLY%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "+&NLY%1NgY", args);
     }
 
     protected override void Dispose(bool disposing)
     {
         object[] args = new object[] { this, disposing };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), ">u;(B%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), ">u;(B%1NgY", args);
     }
 
     private void ApplyInput()
     {
         object[] args = new object[] { this };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "#Y#:7%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "#Y#:7%1NgY", args);
     }
 
     private void InitializeComponent()
     {
         object[] args = new object[] { this };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "/4U0\\%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "/4U0\\%1NgY", args);
     }
 }

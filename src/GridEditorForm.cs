@@ -88,97 +88,97 @@ public sealed class GridEditorForm : Form
 
 	protected override void Dispose(bool disposing)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "[E8ph%1NgY", new object[2] { this, disposing });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "[E8ph%1NgY", new object[2] { this, disposing });
 	}
 
 	private void LoadData()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "0T?MP%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "0T?MP%1NgY", new object[1] { this });
 	}
 
 	private void FormLoad(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "6cBKF%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "6cBKF%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void SaveData()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "lB;Yf%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "lB;Yf%1NgY", new object[1] { this });
 	}
 
 	private void FillGrid()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "AZ6+L%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "AZ6+L%1NgY", new object[1] { this });
 	}
 
 	private void UpdateButtons()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "d&RTd%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "d&RTd%1NgY", new object[1] { this });
 	}
 
 	private void AddRow()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "n\"^C'%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "n\"^C'%1NgY", new object[1] { this });
 	}
 
 	private void RemoveRow()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "I@q#[%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "I@q#[%1NgY", new object[1] { this });
 	}
 
 	private void MoveRowUp()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "WhU\"6%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "WhU\"6%1NgY", new object[1] { this });
 	}
 
 	private void MoveRowDown()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "9\"k`F%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "9\"k`F%1NgY", new object[1] { this });
 	}
 
 	private void ApplyRowCount()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "KZaf8%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "KZaf8%1NgY", new object[1] { this });
 	}
 
 	private void Button1Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "hSfp7%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "hSfp7%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void Button2Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "Xi(YZ%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "Xi(YZ%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void Button3Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "TZ7KP%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "TZ7KP%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void Button4Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "a2SQ!%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "a2SQ!%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void Button5Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "P/.S<%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "P/.S<%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void FormClosedHandler(object sender, FormClosedEventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "5Jdj?%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "5Jdj?%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void GridCellEndEdit(object sender, DataGridViewCellEventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "!o4:r%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "!o4:r%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void GridDataError(object sender, DataGridViewDataErrorEventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "AaKp;%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "AaKp;%1NgY", new object[3] { this, sender, e });
 	}
 
 	protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -186,7 +186,7 @@ public sealed class GridEditorForm : Form
 		object[] array = new object[3] { this, msg, keyData };
 		try
 		{
-			return (bool)Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), "", array);
+			return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", array);
 		}
 		finally
 		{
@@ -196,32 +196,32 @@ public sealed class GridEditorForm : Form
 
 	private string FormatCellText(string text)
 	{
-		return (string)Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), "", new object[2] { this, text });
+		return (string)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", new object[2] { this, text });
 	}
 
 	private void SelectRow(int index)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "B]]a7%1NgY", new object[2] { this, index });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "B]]a7%1NgY", new object[2] { this, index });
 	}
 
 	private void GridEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "WV6i4%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "WV6i4%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void GridCellEnter(object sender, DataGridViewCellEventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "IG>8B%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "IG>8B%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void GridCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "\"n2s3%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "\"n2s3%1NgY", new object[3] { this, sender, e });
 	}
 
 	private void GridCellValueChanged(object sender, DataGridViewCellEventArgs e)
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "QJN&]%1NgY", new object[3] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "QJN&]%1NgY", new object[3] { this, sender, e });
 	}
 
 	private static void InitializeTexts(ref string text1, ref string text2, ref string text3, ref string text4, ref string text5, ref string text6, ref string text7, ref string text8, ref string text9)
@@ -229,7 +229,7 @@ public sealed class GridEditorForm : Form
 		object[] array = new object[9] { text1, text2, text3, text4, text5, text6, text7, text8, text9 };
 		try
 		{
-			Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "@quMa%1NgY", array);
+			Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "@quMa%1NgY", array);
 		}
 		finally
 		{
@@ -247,6 +247,6 @@ public sealed class GridEditorForm : Form
 
 	private void InitializeComponent()
 	{
-		Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "O_P=9%1NgY", new object[1] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "O_P=9%1NgY", new object[1] { this });
 	}
 }

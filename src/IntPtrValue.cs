@@ -18,7 +18,7 @@ internal sealed class IntPtrValue : ValueNode
 	{
 		IntPtrValue copy = new IntPtrValue();
 		copy.SetPointer(pointer);
-		copy.Tag(Tag());
+		copy.SetValueType(GetValueType());
 		return copy;
 	}
 
@@ -39,7 +39,7 @@ internal sealed class IntPtrValue : ValueNode
 
 	public override ValueNode SetValue(ValueNode source)
 	{
-		Tag(source.Tag());
+		SetValueType(source.GetValueType());
 		ValueKind kind = source.GetKind();
 		switch (kind)
 		{
@@ -58,7 +58,7 @@ internal sealed class IntPtrValue : ValueNode
 		case ValueKind.SByte:
 			SetPointer((IntPtr)(int)((SByteValue)(object)source).GetSByte());
 			break;
-		case ValueKind.Decimal:
+		case ValueKind.UInt16:
 			SetPointer((IntPtr)(int)((DecimalValue)(object)source).GetValue());
 			break;
 		case ValueKind.UInt32:
@@ -73,11 +73,11 @@ internal sealed class IntPtrValue : ValueNode
 		case ValueKind.Object:
 			SetPointer((nint)((ObjectValue)(object)source).Value());
 			break;
-		case ValueKind.Float:
+		case ValueKind.Single:
 			SetPointer((IntPtr)(long)((FloatNode)(object)source).GetValue());
 			break;
 		case ValueKind.Enum:
-			SetPointer(new IntPtr(Convert.ToInt64((object)((EnumValueBox)(object)source).GetValue())));
+			SetPointer(new IntPtr(Convert.ToInt64((object)((EnumValueBox)(object)source).GetEnum())));
 			break;
 		case ValueKind.Double:
 			SetPointer((IntPtr)(long)((DoubleNode)(object)source).GetValue());

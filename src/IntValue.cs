@@ -55,7 +55,7 @@ internal sealed class IntValue : ValueNode
 	{
 		IntValue copy = new IntValue();
 		copy.SetValue(storedValue);
-		copy.Tag(Tag());
+		copy.SetValueType(GetValueType());
 		return copy;
 	}
 
@@ -66,12 +66,12 @@ internal sealed class IntValue : ValueNode
 
 	public override ValueNode SetValue(ValueNode source)
 	{
-		Tag(source.Tag());
+		SetValueType(source.GetValueType());
 		ValueNode node = source;
 		switch (node.GetKind())
 		{
 		case ValueKind.Boolean:
-			SetValue(Convert.ToByte(((BoolNode)(object)node).GetValue()));
+			SetValue(Convert.ToByte(((BoolNode)(object)node).GetBool()));
 			break;
 		case ValueKind.Byte:
 			SetValue((int)((ByteValueHolder)(object)node).Value());
@@ -85,14 +85,14 @@ internal sealed class IntValue : ValueNode
 		case ValueKind.SByte:
 			SetValue((int)((SByteValue)(object)node).GetSByte());
 			break;
-		case ValueKind.Decimal:
+		case ValueKind.UInt16:
 			SetValue((int)((DecimalValue)(object)node).GetValue());
 			break;
 		case ValueKind.Int64:
 			SetValue(Convert.ToInt32(((Int64Value)(object)node).GetLongValue()));
 			break;
 		case ValueKind.Enum:
-			SetValue(Convert.ToInt32((object)((EnumValueBox)(object)node).GetValue()));
+			SetValue(Convert.ToInt32((object)((EnumValueBox)(object)node).GetEnum()));
 			break;
 		case ValueKind.Object:
 			SetValue(Convert.ToInt32(((ObjectValue)(object)node).Value()));
@@ -103,7 +103,7 @@ internal sealed class IntValue : ValueNode
 		case ValueKind.UIntPtr:
 			SetValue((int)(uint)((UIntPtrValue)(object)node).GetUIntPtrValue());
 			break;
-		case ValueKind.Float:
+		case ValueKind.Single:
 			SetValue((int)((FloatNode)(object)node).GetValue());
 			break;
 		case ValueKind.Double:

@@ -37,7 +37,7 @@ internal sealed class IntValue2 : ValueBase
 
     public override ValueNode SetValue(ValueNode other)
     {
-        Flags(other.Flags());
+        SetValueType(other.GetValueType());
         ValueKind kind = other.GetKind();
         if (kind == ValueKind.Token)
         {
@@ -60,7 +60,7 @@ internal sealed class IntValue2 : ValueBase
     {
         IntValue2 copy = new IntValue2();
         copy.Value(value);
-        copy.Flags(Flags());
+        copy.SetValueType(GetValueType());
         return copy;
     }
 

@@ -30,6 +30,6 @@ internal sealed class Item
   private void Initialize(int id, string name)
   {
     object[] args = new object[] { this, id, name };
-    Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "?O.&N%1NgY", args);
+    Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "?O.&N%1NgY", args);
   }
 }

@@ -154,82 +154,82 @@ public sealed class MainForm : Form
 
 	protected override void Dispose(bool disposing)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "AIf:^%1NgY", new object[] { this, disposing });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "AIf:^%1NgY", new object[] { this, disposing });
 	}
 
 	private void SetupForm()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "^??%;%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "^??%;%1NgY", new object[] { this });
 	}
 
 	private void MainForm_Load(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "TEl&=%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "TEl&=%1NgY", new object[] { this, sender, e });
 	}
 
 	private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "f/sQS%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "f/sQS%1NgY", new object[] { this, sender, e });
 	}
 
 	private bool TryConnect()
 	{
-		return (bool)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", new object[] { this });
+		return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", new object[] { this });
 	}
 
 	private void Disconnect()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "dhWB'%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "dhWB'%1NgY", new object[] { this });
 	}
 
 	private void UpdateConnectionStatus()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "%ODPp%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "%ODPp%1NgY", new object[] { this });
 	}
 
 	private byte ComputeChecksum(byte[] packet)
 	{
-		return (byte)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", new object[] { this, packet });
+		return (byte)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", new object[] { this, packet });
 	}
 
 	private void SendScanRequest()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "6RN<R%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "6RN<R%1NgY", new object[] { this });
 	}
 
 	private string FormatSetting(string setting, string value)
 	{
-		return (string)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", new object[] { this, setting, value });
+		return (string)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", new object[] { this, setting, value });
 	}
 
 	private void SaveSettings()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "jsCNJ%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "jsCNJ%1NgY", new object[] { this });
 	}
 
 	private void LoadSettings()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "59UIH%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "59UIH%1NgY", new object[] { this });
 	}
 
 	private void ApplySettings()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "PT^JH%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "PT^JH%1NgY", new object[] { this });
 	}
 
 	private DialogResult ConfirmExit()
 	{
-		return (DialogResult)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", new object[] { this });
+		return (DialogResult)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", new object[] { this });
 	}
 
 	private void StartReceiving()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "0d$o9%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "0d$o9%1NgY", new object[] { this });
 	}
 
 	private void StopReceiving()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "fKTfU%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "fKTfU%1NgY", new object[] { this });
 	}
 
 	private void handle_rx_packet(byte[] packet, ref string title, ref string text)
@@ -239,7 +239,7 @@ public sealed class MainForm : Form
 		Stream stream = Bridge.GetResourceStream();
 		try
 		{
-			engine.arp(stream, "", args);
+			engine.Invoke(stream, "", args);
 		}
 		finally
 		{
@@ -250,167 +250,167 @@ public sealed class MainForm : Form
 
 	private void ProcessRxQueue()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "0/X1L%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "0/X1L%1NgY", new object[] { this });
 	}
 
 	private void UpdateStatusBar()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "n2:^d%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "n2:^d%1NgY", new object[] { this });
 	}
 
 	private void connectCOMToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "`=!1e%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "`=!1e%1NgY", new object[] { this, sender, e });
 	}
 
 	private void saveLogToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "bR+jk%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "bR+jk%1NgY", new object[] { this, sender, e });
 	}
 
 	private void saveSettingsToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "[fm9Q%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "[fm9Q%1NgY", new object[] { this, sender, e });
 	}
 
 	private void loadSettingsToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "('G-Y%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "('G-Y%1NgY", new object[] { this, sender, e });
 	}
 
 	private void exitToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "'F,-Z%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "'F,-Z%1NgY", new object[] { this, sender, e });
 	}
 
 	private void smallPacketsToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), ">Q>9F%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), ">Q>9F%1NgY", new object[] { this, sender, e });
 	}
 
 	private void getBTS3ToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "66-RI%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "66-RI%1NgY", new object[] { this, sender, e });
 	}
 
 	private void setConfigToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "Tc=RR%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "Tc=RR%1NgY", new object[] { this, sender, e });
 	}
 
 	private void scanToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "/05<4%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "/05<4%1NgY", new object[] { this, sender, e });
 	}
 
 	private void getV1ToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "JJet/%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "JJet/%1NgY", new object[] { this, sender, e });
 	}
 
 	private void getV1dToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "&fM8k%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "&fM8k%1NgY", new object[] { this, sender, e });
 	}
 
 	private void getV1EncToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "U_OCN%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "U_OCN%1NgY", new object[] { this, sender, e });
 	}
 
 	private void getV1dEncToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "GSCZ!%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "GSCZ!%1NgY", new object[] { this, sender, e });
 	}
 
 	private void getV2ToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "\\JGbe%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "\\JGbe%1NgY", new object[] { this, sender, e });
 	}
 
 	private bool IsConnected()
 	{
-		return (bool)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", new object[] { this });
+		return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", new object[] { this });
 	}
 
 	private void getV3ToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "r=]\\P%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "r=]\\P%1NgY", new object[] { this, sender, e });
 	}
 
 	private void getV4ToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "bn:Nt%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "bn:Nt%1NgY", new object[] { this, sender, e });
 	}
 
 	private void ClearWindow()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "`%VW2%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "`%VW2%1NgY", new object[] { this });
 	}
 
 	private void clearWindowToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "1FWhF%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "1FWhF%1NgY", new object[] { this, sender, e });
 	}
 
 	private void UpdateViewOptions()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "lS8n[%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "lS8n[%1NgY", new object[] { this });
 	}
 
 	private void showAllBytesToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "d3oM9%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "d3oM9%1NgY", new object[] { this, sender, e });
 	}
 
 	private void showUptimeToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "XXanm%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "XXanm%1NgY", new object[] { this, sender, e });
 	}
 
 	private void filterPacketTypesToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "H6j(4%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "H6j(4%1NgY", new object[] { this, sender, e });
 	}
 
 	private void autoscrollToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "+s[[0%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "+s[[0%1NgY", new object[] { this, sender, e });
 	}
 
 	private void useSubwindowsToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "l6HlN%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "l6HlN%1NgY", new object[] { this, sender, e });
 	}
 
 	private void showLegacyV1ToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "Os^bN%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "Os^bN%1NgY", new object[] { this, sender, e });
 	}
 
 	private void includeAllBoardsToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "=saaj%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "=saaj%1NgY", new object[] { this, sender, e });
 	}
 
 	private void orientationAngleToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "p*L:\\%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "p*L:\\%1NgY", new object[] { this, sender, e });
 	}
 
 	private void selectComPortToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "W$)Z^%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "W$)Z^%1NgY", new object[] { this, sender, e });
 	}
 
 	private void refreshToBeStableToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "-R''3%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "-R''3%1NgY", new object[] { this, sender, e });
 	}
 
 	private void buttonOptionsWindow_Click(object sender, EventArgs e)
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "N]dm`%1NgY", new object[] { this, sender, e });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "N]dm`%1NgY", new object[] { this, sender, e });
 	}
 
 	private static void InitializeFields(ref string text, ref RemoteValueBridge comBM)
@@ -420,7 +420,7 @@ public sealed class MainForm : Form
 		Stream stream = Bridge.GetResourceStream();
 		try
 		{
-			engine.arp(stream, "", args);
+			engine.Invoke(stream, "", args);
 		}
 		finally
 		{
@@ -431,6 +431,6 @@ public sealed class MainForm : Form
 
 	private void InitializeComponent()
 	{
-		Bridge.GetEngine().arp(Bridge.GetResourceStream(), "Nku8:%1NgY", new object[] { this });
+		Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "Nku8:%1NgY", new object[] { this });
 	}
 }

@@ -28,19 +28,19 @@ public sealed class MainForm3 : Form
     private void RefreshView()
     {
         object[] args = new object[] { this };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "JVF[G%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "JVF[G%1NgY", args);
     }
 
     private void OnFormLoad(object sender, EventArgs e)
     {
         object[] args = new object[] { this, sender, e };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "hlI>!%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "hlI>!%1NgY", args);
     }
 
     private void OnConfirmClick(object sender, EventArgs e)
     {
         object[] args = new object[] { this, sender, e };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "L9D*u%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "L9D*u%1NgY", args);
     }
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -50,7 +50,7 @@ public sealed class MainForm3 : Form
         Stream stream = Bridge.GetResourceStream();
         try
         {
-            return (bool)invoker.Evaluate(stream, "", args);
+            return (bool)invoker.Invoke(stream, "", args);
         }
         finally
         {
@@ -61,42 +61,42 @@ public sealed class MainForm3 : Form
     private void OnCancelClick(object sender, EventArgs e)
     {
         object[] args = new object[] { this, sender, e };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "d]X/l%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "d]X/l%1NgY", args);
     }
 
     private void OnInputChanged(object sender, EventArgs e)
     {
         object[] args = new object[] { this, sender, e };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "H*.Yg%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "H*.Yg%1NgY", args);
     }
 
     private void OnFormClosed(object sender, EventArgs e)
     {
         object[] args = new object[] { this, sender, e };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "5cG8)%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "5cG8)%1NgY", args);
     }
 
     private bool ValidateInput()
     {
         object[] args = new object[] { this };
-        return (bool)Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), "", args);
+        return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
     }
 
     protected override void Dispose(bool disposing)
     {
         object[] args = new object[] { this, disposing };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "ICTk!%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "ICTk!%1NgY", args);
     }
 
     private void ApplySettings()
     {
         object[] args = new object[] { this };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "7%=bu%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "7%=bu%1NgY", args);
     }
 
     private void InitializeComponent()
     {
         object[] args = new object[] { this };
-        Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "(krP3%1NgY", args);
+        Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "(krP3%1NgY", args);
     }
 }

@@ -27,7 +27,7 @@ internal sealed class ObjectValue : ValueNode
     public ObjectValue() {
     }
 
-    public override object BoxedValue() {
+    public override object GetBoxedValue() {
         return Value();
     }
 
@@ -40,8 +40,8 @@ internal sealed class ObjectValue : ValueNode
     }
 
     public override ValueNode SetValue(ValueNode other) {
-        Flags(other.Flags());
-        Value(other.BoxedValue());
+        SetValueType(other.GetValueType());
+        Value(other.GetBoxedValue());
         return this;
     }
 
@@ -52,7 +52,7 @@ internal sealed class ObjectValue : ValueNode
     public override ValueNode Clone() {
         ObjectValue copy = new ObjectValue();
         copy.Value(value);
-        copy.Flags(Flags());
+        copy.SetValueType(GetValueType());
         return copy;
     }
 }

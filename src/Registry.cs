@@ -14,7 +14,7 @@ internal static class Registry
 
   static Registry()
   {
-    Bridge.GetEngine().Execute(Bridge.GetResourceStream(), "k-,=+%1NgY", null);
+    Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "k-,=+%1NgY", null);
   }
 
   #endregion  //Constructorial
@@ -29,34 +29,34 @@ internal static class Registry
 
   private static PortConfig CreateDefault()
   {
-    return (PortConfig)Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), "9sP6>%1NgY", null);
+    return (PortConfig)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "9sP6>%1NgY", null);
   }
 
   public static string[] LoadNames()
   {
-    return (string[])Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), ".Ei84%1NgY", null);
+    return (string[])Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), ".Ei84%1NgY", null);
   }
 
   public static string LoadTitle()
   {
-    return (string)Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), "36i!E%1NgY", null);
+    return (string)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "36i!E%1NgY", null);
   }
 
   public static bool Exists(string name)
   {
     object[] args = new object[] { name };
-    return (bool)Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), "", args);
+    return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
   }
 
   public static PortConfig FindItem(string name)
   {
     object[] args = new object[] { name };
-    return (PortConfig)Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), "", args);
+    return (PortConfig)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
   }
 
   public static PortConfig FindItemByKey(string key)
   {
     object[] args = new object[] { key };
-    return (PortConfig)Bridge.GetEngine().Evaluate(Bridge.GetResourceStream(), "", args);
+    return (PortConfig)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
   }
 }

@@ -3,7 +3,7 @@ internal static class ResourceInitializer
     /// <summary>
     /// Passes null rather than an argument array, so no values reach the engine.
     /// </summary>
-    private static void Initialize()
+    internal static void Initialize()
     {
         DynamicInvoker invoker = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();

@@ -30,7 +30,7 @@ internal sealed class UIntValue : ValueNode
     {
     }
 
-    public override object BoxedValue()
+    public override object GetBoxedValue()
     {
         return Value();
     }
@@ -80,7 +80,7 @@ internal sealed class UIntValue : ValueNode
     {
         UIntValue copy = new UIntValue();
         copy.Value(value);
-        copy.Flags(Flags());
+        copy.SetValueType(GetValueType());
         return copy;
     }
 
@@ -93,7 +93,7 @@ internal sealed class UIntValue : ValueNode
 
     public override ValueNode SetValue(ValueNode other)
     {
-        Flags(other.Flags());
+        SetValueType(other.GetValueType());
         switch (other.GetKind())
         {
             case ValueKind.Boolean:
@@ -111,8 +111,8 @@ internal sealed class UIntValue : ValueNode
             case ValueKind.SByte:
                 Value((uint)((SByteValue)other).GetSByte());
                 break;
-            case ValueKind.Decimal:
-                Value((uint)((DecimalValue)other).GetDecimal());
+            case ValueKind.UInt16:
+                Value((uint)((DecimalValue)other).GetValue());
                 break;
             case ValueKind.UInt32:
                 Value(((UIntValue)other).Value());
@@ -136,10 +136,10 @@ internal sealed class UIntValue : ValueNode
                 Value((uint)((UIntPtrValue)other).GetUIntPtrValue());
                 break;
             case ValueKind.Single:
-                Value((uint)((FloatNode)other).GetFloat());
+                Value((uint)((FloatNode)other).GetValue());
                 break;
             case ValueKind.Double:
-                Value((uint)((DoubleNode)other).GetDouble());
+                Value((uint)((DoubleNode)other).GetValue());
                 break;
             default:
                 throw new ArgumentOutOfRangeException();

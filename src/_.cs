@@ -6,7 +6,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "8coJ4%1NgY", args);
+        engine.Invoke(stream, "8coJ4%1NgY", args);
     }
 
     public void SendPing()
@@ -15,7 +15,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "/fY91%1NgY", args);
+        engine.Invoke(stream, "/fY91%1NgY", args);
     }
 
     private void ReadBuffer1(ref byte[] buffer)
@@ -26,7 +26,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -42,7 +42,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -58,7 +58,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -74,7 +74,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -90,7 +90,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -106,7 +106,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -122,7 +122,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -138,7 +138,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -155,7 +155,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -172,7 +172,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -189,7 +189,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -206,7 +206,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -223,7 +223,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -240,7 +240,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -257,7 +257,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -274,7 +274,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -291,7 +291,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -308,7 +308,7 @@ internal sealed class RemoteValueBridge
 
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -320,7 +320,7 @@ internal sealed class RemoteValueBridge
     {
         object[] args = new object[2] { this, value };
 
-        byte[] result = (byte[])Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", args);
+        byte[] result = (byte[])Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
 
         return result;
     }
@@ -333,7 +333,7 @@ internal sealed class RemoteValueBridge
         System.IO.Stream stream = Bridge.GetResourceStream();
         try
         {
-            engine.arp(stream, "", args);
+            engine.Invoke(stream, "", args);
         }
         finally
         {
@@ -345,7 +345,7 @@ internal sealed class RemoteValueBridge
     {
         object[] args = new object[2] { this, value };
 
-        byte[] result = (byte[])Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", args);
+        byte[] result = (byte[])Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
 
         return result;
     }
@@ -354,7 +354,7 @@ internal sealed class RemoteValueBridge
     {
         object[] args = new object[2] { this, buffer };
 
-        byte result = (byte)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", args);
+        byte result = (byte)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
 
         return result;
     }
@@ -365,7 +365,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "XWIr^%1NgY", args);
+        engine.Invoke(stream, "XWIr^%1NgY", args);
     }
 
     private void WriteBuffer1(byte[] buffer)
@@ -374,7 +374,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "dZb4P%1NgY", args);
+        engine.Invoke(stream, "dZb4P%1NgY", args);
     }
 
     private void WriteBuffer2(byte[] buffer)
@@ -383,7 +383,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "LmJS^%1NgY", args);
+        engine.Invoke(stream, "LmJS^%1NgY", args);
     }
 
     private void WriteBuffer3(byte[] buffer)
@@ -392,7 +392,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "/sZtX%1NgY", args);
+        engine.Invoke(stream, "/sZtX%1NgY", args);
     }
 
     private void WriteBuffer4(byte[] buffer)
@@ -401,7 +401,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "ba&_L%1NgY", args);
+        engine.Invoke(stream, "ba&_L%1NgY", args);
     }
 
     private void WriteBuffer5(byte[] buffer)
@@ -410,7 +410,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, ";NVG\"%1NgY", args);
+        engine.Invoke(stream, ";NVG\"%1NgY", args);
     }
 
     private void WriteBuffer6(byte[] buffer)
@@ -419,7 +419,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "$]ki/%1NgY", args);
+        engine.Invoke(stream, "$]ki/%1NgY", args);
     }
 
     private void WriteBuffer7(byte[] buffer)
@@ -428,7 +428,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "WK7T#%1NgY", args);
+        engine.Invoke(stream, "WK7T#%1NgY", args);
     }
 
     private void WriteBuffer8(byte[] buffer)
@@ -437,7 +437,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "8<XMo%1NgY", args);
+        engine.Invoke(stream, "8<XMo%1NgY", args);
     }
 
     private void WriteIndexedBuffer1(int index, byte[] buffer)
@@ -446,7 +446,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "dB*lh%1NgY", args);
+        engine.Invoke(stream, "dB*lh%1NgY", args);
     }
 
     private void WriteIndexedBuffer2(int index, byte[] buffer)
@@ -455,7 +455,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "m&U[-%1NgY", args);
+        engine.Invoke(stream, "m&U[-%1NgY", args);
     }
 
     private void WriteIndexedBuffer3(int index, byte[] buffer)
@@ -464,7 +464,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "_ljO\\%1NgY", args);
+        engine.Invoke(stream, "_ljO\\%1NgY", args);
     }
 
     private void WriteIndexedBuffer4(int index, byte[] buffer)
@@ -473,7 +473,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "%&j^I%1NgY", args);
+        engine.Invoke(stream, "%&j^I%1NgY", args);
     }
 
     private void WriteIndexedBuffer5(int index, byte[] buffer)
@@ -482,7 +482,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "+fGk]%1NgY", args);
+        engine.Invoke(stream, "+fGk]%1NgY", args);
     }
 
     private void WriteIndexedBuffer6(int index, byte[] buffer)
@@ -491,7 +491,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "U8nb7%1NgY", args);
+        engine.Invoke(stream, "U8nb7%1NgY", args);
     }
 
     private void WriteIndexedBuffer7(int index, byte[] buffer)
@@ -500,7 +500,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "JY`he%1NgY", args);
+        engine.Invoke(stream, "JY`he%1NgY", args);
     }
 
     private void WriteIndexedBuffer8(int index, byte[] buffer)
@@ -509,7 +509,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "A>]nJ%1NgY", args);
+        engine.Invoke(stream, "A>]nJ%1NgY", args);
     }
 
     private void WriteIndexedBuffer9(int index, byte[] buffer)
@@ -518,7 +518,7 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "7%k)$%1NgY", args);
+        engine.Invoke(stream, "7%k)$%1NgY", args);
     }
 
     private void WriteIndexedBuffer10(int index, byte[] buffer)
@@ -527,14 +527,14 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, ",bkh[%1NgY", args);
+        engine.Invoke(stream, ",bkh[%1NgY", args);
     }
 
     private decimal DecodeDecimal(int index, byte[] buffer)
     {
         object[] args = new object[3] { this, index, buffer };
 
-        decimal result = (decimal)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", args);
+        decimal result = (decimal)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
 
         return result;
     }
@@ -545,14 +545,14 @@ internal sealed class RemoteValueBridge
 
         DynamicInvoker engine = Bridge.GetEngine();
         System.IO.Stream stream = Bridge.GetResourceStream();
-        engine.arp(stream, "$Bbl0%1NgY", args);
+        engine.Invoke(stream, "$Bbl0%1NgY", args);
     }
 
     private string DecodeString(byte[] buffer)
     {
         object[] args = new object[2] { this, buffer };
 
-        string result = (string)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", args);
+        string result = (string)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
 
         return result;
     }
@@ -561,7 +561,7 @@ internal sealed class RemoteValueBridge
     {
         object[] args = new object[1] { (object)value };
 
-        int result = (int)Bridge.GetEngine().bgi(Bridge.GetResourceStream(), "", args);
+        int result = (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
 
         return result;
     }
@@ -675,7 +675,7 @@ internal sealed class SByteValue : ValueNode
     {
         SByteValue copy = new SByteValue();
         copy.SetSByte(sbyteValue);
-        copy.ff(ff());
+        copy.SetValueType(GetValueType());
 
         return copy;
     }
@@ -687,11 +687,11 @@ internal sealed class SByteValue : ValueNode
 
     public override ValueNode SetValue(ValueNode other)
     {
-        ff(other.ff());
+        SetValueType(other.GetValueType());
         switch (other.GetKind())
         {
             case ValueKind.Boolean:
-                SetSByte(System.Convert.ToSByte(((BoolNode)(object) other).vf()));
+                SetSByte(System.Convert.ToSByte(((BoolNode)(object) other).GetBool()));
 
                 break;
 
@@ -701,7 +701,7 @@ internal sealed class SByteValue : ValueNode
                 break;
 
             case ValueKind.Enum:
-                SetSByte(System.Convert.ToSByte((object)((EnumValueBox)(object) other).zk()));
+                SetSByte(System.Convert.ToSByte((object)((EnumValueBox)(object) other).GetEnum()));
 
                 break;
 
@@ -720,8 +720,8 @@ internal sealed class SByteValue : ValueNode
 
                 break;
 
-            case ValueKind.Decimal:
-                SetSByte((sbyte)((DecimalValue)(object) other).akk());
+            case ValueKind.UInt16:
+                SetSByte((sbyte)((DecimalValue)(object) other).GetValue());
 
                 break;
 
@@ -751,12 +751,12 @@ internal sealed class SByteValue : ValueNode
                 break;
 
             case ValueKind.Single:
-                SetSByte((sbyte)((FloatNode)(object) other).ann());
+                SetSByte((sbyte)((FloatNode)(object) other).GetValue());
 
                 break;
 
             case ValueKind.Double:
-                SetSByte((sbyte)((DoubleNode)(object) other).aki());
+                SetSByte((sbyte)((DoubleNode)(object) other).GetValue());
 
                 break;
 

@@ -1,0 +1,6 @@
+/// <summary>
+/// A slot of an <see cref="ItemCollection"/>.
+/// </summary>
+internal sealed class ItemSlot
+{
+}

@@ -1,0 +1,9 @@
+namespace JALBETIX.IO
+{
+    /// <summary>
+    /// Builds the reports of the main window.
+    /// </summary>
+    internal sealed class ReportBuilder
+    {
+    }
+}

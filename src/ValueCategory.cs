@@ -1,0 +1,6 @@
+/// <summary>
+/// What a <see cref="SessionFactory"/> creates.
+/// </summary>
+internal sealed class ValueCategory
+{
+}

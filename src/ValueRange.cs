@@ -1,0 +1,6 @@
+/// <summary>
+/// A range of values of a <see cref="PortConfig"/>.
+/// </summary>
+internal sealed class ValueRange
+{
+}
