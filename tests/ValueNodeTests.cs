@@ -43,10 +43,11 @@ public class ValueNodeTests
     }
 
     [Fact]
-    public void CreateWrapperKeepsTheTypeOfObjectAndNullableValues()
+    public void CreateWrapperTreatsObjectNullableAndVoidApart()
     {
         ValueNode boxed = ValueWrapping.CreateWrapper(5, typeof(object));
         ValueNode nullable = ValueWrapping.CreateWrapper(null, typeof(int?));
+        ValueNode nothing = ValueWrapping.CreateWrapper(null, typeof(void));
         IntValue node = new IntValue();
 
         Assert.IsType<ObjectValue>(boxed);
@@ -54,6 +55,8 @@ public class ValueNodeTests
         Assert.Equal(5, boxed.GetBoxedValue());
         Assert.IsType<ObjectValue>(nullable);
         Assert.Equal(typeof(int?), nullable.GetValueType());
+        Assert.IsType<StructValue>(nothing);
+        Assert.IsType(typeof(void), nothing.GetBoxedValue());
         Assert.Same(node, ValueWrapping.CreateWrapper(node, typeof(string)));
     }
 
