@@ -89,7 +89,7 @@ internal sealed class IntValue : ValueNode
 			SetValue((int)((DecimalValue)(object)node).GetValue());
 			break;
 		case ValueKind.Int64:
-			SetValue(Convert.ToInt32(((Int64Value)(object)node).GetLongValue()));
+			SetValue((int)((Int64Value)(object)node).GetLongValue());
 			break;
 		case ValueKind.Enum:
 			SetValue(Convert.ToInt32((object)((EnumValueBox)(object)node).GetEnum()));

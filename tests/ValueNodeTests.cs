@@ -70,6 +70,7 @@ public class ValueNodeTests
     public static IEnumerable<object[]> Conversions()
     {
         yield return new object[] { new IntValue(), Node(2.7, typeof(double)), 2 };
+        yield return new object[] { new IntValue(), Node(0x100000002L, typeof(long)), 2 };
         yield return new object[] { new ByteValueHolder(), Node(300, typeof(int)), (byte)44 };
         yield return new object[] { new Int16Value(), Node(-2.9f, typeof(float)), (short)-2 };
         yield return new object[] { new DoubleNode(), Node(ulong.MaxValue, typeof(ulong)), (double)ulong.MaxValue };
