@@ -59,7 +59,7 @@ internal sealed class IntPtrValue : ValueNode
 			SetPointer((IntPtr)(int)((SByteValue)(object)source).GetSByte());
 			break;
 		case ValueKind.UInt16:
-			SetPointer((IntPtr)(int)((DecimalValue)(object)source).GetValue());
+			SetPointer((IntPtr)(int)((UInt16Value)(object)source).GetValue());
 			break;
 		case ValueKind.UInt32:
 			SetPointer((IntPtr)(long)((UIntValue)(object)source).Value());

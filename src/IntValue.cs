@@ -86,7 +86,7 @@ internal sealed class IntValue : ValueNode
 			SetValue((int)((SByteValue)(object)node).GetSByte());
 			break;
 		case ValueKind.UInt16:
-			SetValue((int)((DecimalValue)(object)node).GetValue());
+			SetValue((int)((UInt16Value)(object)node).GetValue());
 			break;
 		case ValueKind.Int64:
 			SetValue((int)((Int64Value)(object)node).GetLongValue());

@@ -721,7 +721,7 @@ internal sealed class SByteValue : ValueNode
                 break;
 
             case ValueKind.UInt16:
-                SetSByte((sbyte)((DecimalValue)(object) other).GetValue());
+                SetSByte((sbyte)((UInt16Value)(object) other).GetValue());
 
                 break;
 

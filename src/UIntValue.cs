@@ -112,7 +112,7 @@ internal sealed class UIntValue : ValueNode
                 Value((uint)((SByteValue)other).GetSByte());
                 break;
             case ValueKind.UInt16:
-                Value((uint)((DecimalValue)other).GetValue());
+                Value((uint)((UInt16Value)other).GetValue());
                 break;
             case ValueKind.UInt32:
                 Value(((UIntValue)other).Value());

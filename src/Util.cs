@@ -67,7 +67,7 @@ internal static class ValueWrapping
 		}
 		else if (IsOrDerives<ushort>(type))
 		{
-			node = new DecimalValue();
+			node = new UInt16Value();
 		}
 		else if (IsOrDerives<long>(type))
 		{
@@ -741,7 +741,7 @@ internal sealed class Int64Value : ValueNode
 			SetLongValue((long)((SByteValue)source).GetSByte());
 			break;
 		case ValueKind.UInt16:
-			SetLongValue((long)((DecimalValue)source).GetValue());
+			SetLongValue((long)((UInt16Value)source).GetValue());
 			break;
 		case ValueKind.UInt32:
 			SetLongValue((long)((UIntValue)source).Value());
@@ -849,7 +849,7 @@ internal sealed class UIntPtrValue : ValueNode
 			SetUIntPtrValue((UIntPtr)(ulong)((IntValue)source).GetValue());
 			break;
 		case ValueKind.UInt16:
-			SetUIntPtrValue((UIntPtr)(uint)((DecimalValue)source).GetValue());
+			SetUIntPtrValue((UIntPtr)(uint)((UInt16Value)source).GetValue());
 			break;
 		case ValueKind.UInt32:
 			SetUIntPtrValue((UIntPtr)((UIntValue)source).Value());

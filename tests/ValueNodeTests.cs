@@ -14,7 +14,7 @@ public class ValueNodeTests
         yield return new object[] { (nuint)7, typeof(nuint), typeof(UIntPtrValue), (nuint)7 };
         yield return new object[] { 7, typeof(ulong), typeof(UInt64Value), 7UL };
         yield return new object[] { 7, typeof(uint), typeof(UIntValue), 7U };
-        yield return new object[] { 7, typeof(ushort), typeof(DecimalValue), (ushort)7 };
+        yield return new object[] { 7, typeof(ushort), typeof(UInt16Value), (ushort)7 };
         yield return new object[] { 7, typeof(long), typeof(Int64Value), 7L };
         yield return new object[] { 7L, typeof(int), typeof(IntValue), 7 };
         yield return new object[] { 7, typeof(short), typeof(Int16Value), (short)7 };
@@ -75,7 +75,7 @@ public class ValueNodeTests
         yield return new object[] { new Int16Value(), Node(-2.9f, typeof(float)), (short)-2 };
         yield return new object[] { new DoubleNode(), Node(ulong.MaxValue, typeof(ulong)), (double)ulong.MaxValue };
         yield return new object[] { new FloatNode(), Node((nint)7, typeof(nint)), 7f };
-        yield return new object[] { new DecimalValue(), Node((nuint)65537, typeof(nuint)), (ushort)1 };
+        yield return new object[] { new UInt16Value(), Node((nuint)65537, typeof(nuint)), (ushort)1 };
         yield return new object[] { new BoolNode(), Node(2, typeof(int)), true };
         yield return new object[] { new CharNode(), Node('x', typeof(char)), 'x' };
         yield return new object[] { new EnumValueBox(DayOfWeek.Sunday), Node(5, typeof(int)), DayOfWeek.Friday };

@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Represents a UInt16 value.
 /// </summary>
-internal sealed class DecimalValue : ValueNode
+internal sealed class UInt16Value : ValueNode
 {
 	private ushort value;
 
@@ -36,7 +36,7 @@ internal sealed class DecimalValue : ValueNode
 
 	public override ValueNode Clone()
 	{
-		DecimalValue copy = new DecimalValue();
+		UInt16Value copy = new UInt16Value();
 		copy.value = value;
 		copy.SetValueType(GetValueType());
 		return copy;
