@@ -120,7 +120,7 @@ public class ValueNodeTests
         yield return new object[] { new ArrayNode(), new StringValue() };
         yield return new object[] { new StructValue(null), new IntValue() };
         yield return new object[] { new MethodBaseValue(), new ObjectValue() };
-        yield return new object[] { new IntValue2(), new IntValue() };
+        yield return new object[] { new TokenValue(), new IntValue() };
         yield return new object[] { new FieldValueWrapper(), new IntValue() };
         yield return new object[] { new UIntPtrValue(), new CharNode() };
     }

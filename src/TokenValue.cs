@@ -1,9 +1,9 @@
 using System;
 
 /// <summary>
-/// Represents an Integer value.
+/// Represents a metadata token.
 /// </summary>
-internal sealed class IntValue2 : ValueBase
+internal sealed class TokenValue : ValueBase
 {
     private int value;
 
@@ -24,9 +24,9 @@ internal sealed class IntValue2 : ValueBase
     }
 
     /// <summary>
-    /// Initializes a new instance of the <see cref="IntValue2"/> class.
+    /// Initializes a new instance of the <see cref="TokenValue"/> class.
     /// </summary>
-    public IntValue2() 
+    public TokenValue() 
     {
     }
 
@@ -41,7 +41,7 @@ internal sealed class IntValue2 : ValueBase
         ValueKind kind = other.GetKind();
         if (kind == ValueKind.Token)
         {
-            Value(((IntValue2)other).Value());
+            Value(((TokenValue)other).Value());
         }
         else
         {
@@ -58,7 +58,7 @@ internal sealed class IntValue2 : ValueBase
     /// <returns>A new object that is a copy of this instance.</returns>
     public override ValueNode Clone()
     {
-        IntValue2 copy = new IntValue2();
+        TokenValue copy = new TokenValue();
         copy.Value(value);
         copy.SetValueType(GetValueType());
         return copy;
