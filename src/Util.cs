@@ -33,10 +33,10 @@ internal static class ValueWrapping
 			type = value.GetType();
 		}
 		type = TypeModifiers.UnwrapElementType(type);
-		if ((object)type == (object)GenericTypes.boolType)
+		if ((object)type == (object)SpecialTypes.objectType)
 		{
 			node = new ObjectValue();
-			if (value != null && (object)value.GetType() != (object)GenericTypes.boolType)
+			if (value != null && (object)value.GetType() != (object)SpecialTypes.objectType)
 			{
 				node.SetValueType(value.GetType());
 			}
@@ -105,7 +105,7 @@ internal static class ValueWrapping
 		{
 			node = new CharNode();
 		}
-		else if (GenericTypes.IsGenericOf(type))
+		else if (SpecialTypes.IsNullable(type))
 		{
 			ObjectValue objectValue = new ObjectValue();
 			objectValue.SetValueType(type);
@@ -120,7 +120,7 @@ internal static class ValueWrapping
 				{
 					enumValue = (Enum)Activator.CreateInstance(type);
 				}
-				else if ((object)type == (object)GenericTypes.objectType && value is Enum)
+				else if ((object)type == (object)SpecialTypes.enumType && value is Enum)
 				{
 					enumValue = (Enum)value;
 				}
@@ -136,9 +136,9 @@ internal static class ValueWrapping
 				if (value == null)
 				{
 					object instance;
-					if ((object)type == (object)GenericTypes.stringType)
+					if ((object)type == (object)SpecialTypes.voidType)
 					{
-						instance = FormatterServices.GetSafeUninitializedObject(GenericTypes.stringType);
+						instance = FormatterServices.GetSafeUninitializedObject(SpecialTypes.voidType);
 					}
 					else
 					{
