@@ -144,7 +144,7 @@ public sealed class MainForm : Form
 
 	private ReportBuilder reportBuilder;
 
-	private MainForm4 optionsWindow;
+	private OptionsForm optionsWindow;
 
 	public MainForm()
 	{

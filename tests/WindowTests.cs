@@ -10,7 +10,7 @@ public class WindowTests
     [InlineData(typeof(MainForm3))]
     [InlineData(typeof(DialogForm))]
     [InlineData(typeof(GridEditorForm))]
-    [InlineData(typeof(MainForm4))]
+    [InlineData(typeof(OptionsForm))]
     public void WindowOpensTakesAKeyPressAndCloses(Type windowType)
     {
         Form window = (Form)Activator.CreateInstance(windowType);

@@ -3,7 +3,7 @@ namespace JALBETIX.Windows.Forms
     /// <summary>
     /// The options window of the main window.
     /// </summary>
-    public sealed class MainForm4 : System.Windows.Forms.Form
+    public sealed class OptionsForm : System.Windows.Forms.Form
     {
     }
 }
