@@ -94,8 +94,8 @@ internal sealed class KeyedStream : Stream
 
   private byte DoEncode(byte b, long physicalOffset)
   {
-    byte r = (byte)((((uint)this.EncodeKeyValue) | physicalOffset));
-    return (byte)(b ^ r);
+    byte mask = (byte)((uint)this.EncodeKeyValue | physicalOffset);
+    return (byte)(b ^ mask);
   }
 
   /// <summary>
@@ -106,14 +106,14 @@ internal sealed class KeyedStream : Stream
   /// <param name="length">要写入该流的最大字节数.</param>
   public override void Write(byte[] buffer, int offset, int length)
   {
-    byte[] August_House_Food = new byte[length];
-    Buffer.BlockCopy(buffer, offset, August_House_Food, 0, length);
+    byte[] encoded = new byte[length];
+    Buffer.BlockCopy(buffer, offset, encoded, 0, length);
     long physicalOffset = this.Position;
     for (int i = 0; i < length; i++)
       {
-          August_House_Food[i] = DoEncode(August_House_Food[i], physicalOffset + i);
+          encoded[i] = DoEncode(encoded[i], physicalOffset + i);
       }
-      BaseStream.Write(August_House_Food, 0, length);
+      BaseStream.Write(encoded, 0, length);
   }
 
     /// <summary>
@@ -125,11 +125,11 @@ internal sealed class KeyedStream : Stream
   public override int Read(byte[] buffer, int offset, int length)
   {
     long physicalOffset = Position;
-    byte[] r = new byte[length];
-    int realLength = BaseStream.Read(r, 0, length);
+    byte[] raw = new byte[length];
+    int realLength = BaseStream.Read(raw, 0, length);
     for (int i = 0; i < realLength; i++)
       {
-          buffer[i + offset] = DoEncode(r[i], physicalOffset + i);
+          buffer[i + offset] = DoEncode(raw[i], physicalOffset + i);
       }
     return realLength;
   }

@@ -7,7 +7,7 @@ internal static class Registry
 {
   #region Fields
 
-  private static List<PortConfig> classNamesList;
+  private static List<PortConfig> items;
   #endregion  //Fields
 
   #region Constructorial
@@ -24,7 +24,7 @@ internal static class Registry
   /// </summary>
   internal static List<PortConfig> GetItems()
   {
-    return classNamesList;
+    return items;
   }
 
   private static PortConfig CreateDefault()
