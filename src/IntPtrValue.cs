@@ -44,47 +44,47 @@ internal sealed class IntPtrValue : ValueNode
 		switch (kind)
 		{
 		case ValueKind.IntPtr:
-			SetPointer(((IntPtrValue)(object)source).GetPointer());
+			SetPointer(((IntPtrValue)source).GetPointer());
 			break;
 		case ValueKind.Byte:
-			SetPointer((IntPtr)(int)((ByteValueHolder)(object)source).Value());
+			SetPointer((IntPtr)(int)((ByteValueHolder)source).Value());
 			break;
 		case ValueKind.Int16:
-			SetPointer((IntPtr)(int)((Int16Value)(object)source).GetValue());
+			SetPointer((IntPtr)(int)((Int16Value)source).GetValue());
 			break;
 		case ValueKind.Int32:
-			SetPointer((IntPtr)((IntValue)(object)source).GetValue());
+			SetPointer((IntPtr)((IntValue)source).GetValue());
 			break;
 		case ValueKind.SByte:
-			SetPointer((IntPtr)(int)((SByteValue)(object)source).GetSByte());
+			SetPointer((IntPtr)(int)((SByteValue)source).GetSByte());
 			break;
 		case ValueKind.UInt16:
-			SetPointer((IntPtr)(int)((UInt16Value)(object)source).GetValue());
+			SetPointer((IntPtr)(int)((UInt16Value)source).GetValue());
 			break;
 		case ValueKind.UInt32:
-			SetPointer((IntPtr)(long)((UIntValue)(object)source).Value());
+			SetPointer((IntPtr)(long)((UIntValue)source).Value());
 			break;
 		case ValueKind.Int64:
-			SetPointer((IntPtr)((Int64Value)(object)source).GetLongValue());
+			SetPointer((IntPtr)((Int64Value)source).GetLongValue());
 			break;
 		case ValueKind.UInt64:
-			SetPointer((IntPtr)(long)((UInt64Value)(object)source).Value());
+			SetPointer((IntPtr)(long)((UInt64Value)source).Value());
 			break;
 		case ValueKind.Object:
-			SetPointer((nint)((ObjectValue)(object)source).Value());
+			SetPointer((nint)((ObjectValue)source).Value());
 			break;
 		case ValueKind.Single:
-			SetPointer((IntPtr)(long)((FloatNode)(object)source).GetValue());
+			SetPointer((IntPtr)(long)((FloatNode)source).GetValue());
 			break;
 		case ValueKind.Enum:
-			SetPointer(new IntPtr(Convert.ToInt64((object)((EnumValueBox)(object)source).GetEnum())));
+			SetPointer(new IntPtr(Convert.ToInt64(((EnumValueBox)source).GetEnum())));
 			break;
 		case ValueKind.Double:
-			SetPointer((IntPtr)(long)((DoubleNode)(object)source).GetValue());
+			SetPointer((IntPtr)(long)((DoubleNode)source).GetValue());
 			break;
 		case ValueKind.MethodBase:
 		{
-			MethodBaseValue method = (MethodBaseValue)(object)source;
+			MethodBaseValue method = (MethodBaseValue)source;
 			SetPointer(method.GetFunctionPointer());
 			break;
 		}

@@ -67,53 +67,52 @@ internal sealed class IntValue : ValueNode
 	public override ValueNode SetValue(ValueNode source)
 	{
 		SetValueType(source.GetValueType());
-		ValueNode node = source;
-		switch (node.GetKind())
+		switch (source.GetKind())
 		{
 		case ValueKind.Boolean:
-			SetValue(Convert.ToByte(((BoolNode)(object)node).GetBool()));
+			SetValue(Convert.ToByte(((BoolNode)source).GetBool()));
 			break;
 		case ValueKind.Byte:
-			SetValue((int)((ByteValueHolder)(object)node).Value());
+			SetValue((int)((ByteValueHolder)source).Value());
 			break;
 		case ValueKind.Int16:
-			SetValue((int)((Int16Value)(object)node).GetValue());
+			SetValue((int)((Int16Value)source).GetValue());
 			break;
 		case ValueKind.Int32:
-			SetValue(((IntValue)(object)node).GetValue());
+			SetValue(((IntValue)source).GetValue());
 			break;
 		case ValueKind.SByte:
-			SetValue((int)((SByteValue)(object)node).GetSByte());
+			SetValue((int)((SByteValue)source).GetSByte());
 			break;
 		case ValueKind.UInt16:
-			SetValue((int)((UInt16Value)(object)node).GetValue());
+			SetValue((int)((UInt16Value)source).GetValue());
 			break;
 		case ValueKind.Int64:
-			SetValue((int)((Int64Value)(object)node).GetLongValue());
+			SetValue((int)((Int64Value)source).GetLongValue());
 			break;
 		case ValueKind.Enum:
-			SetValue(Convert.ToInt32((object)((EnumValueBox)(object)node).GetEnum()));
+			SetValue(Convert.ToInt32(((EnumValueBox)source).GetEnum()));
 			break;
 		case ValueKind.Object:
-			SetValue(Convert.ToInt32(((ObjectValue)(object)node).Value()));
+			SetValue(Convert.ToInt32(((ObjectValue)source).Value()));
 			break;
 		case ValueKind.IntPtr:
-			SetValue((int)((IntPtrValue)(object)node).GetPointer());
+			SetValue((int)((IntPtrValue)source).GetPointer());
 			break;
 		case ValueKind.UIntPtr:
-			SetValue((int)(uint)((UIntPtrValue)(object)node).GetUIntPtrValue());
+			SetValue((int)(uint)((UIntPtrValue)source).GetUIntPtrValue());
 			break;
 		case ValueKind.Single:
-			SetValue((int)((FloatNode)(object)node).GetValue());
+			SetValue((int)((FloatNode)source).GetValue());
 			break;
 		case ValueKind.Double:
-			SetValue((int)((DoubleNode)(object)node).GetValue());
+			SetValue((int)((DoubleNode)source).GetValue());
 			break;
 		case ValueKind.UInt64:
-			SetValue((int)((UInt64Value)(object)node).Value());
+			SetValue((int)((UInt64Value)source).Value());
 			break;
 		case ValueKind.UInt32:
-			SetValue((int)((UIntValue)(object)node).Value());
+			SetValue((int)((UIntValue)source).Value());
 			break;
 		default:
 			throw new ArgumentOutOfRangeException();

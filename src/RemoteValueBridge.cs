@@ -559,7 +559,7 @@ internal sealed class RemoteValueBridge
 
     public static int ParseByteToInt(byte value)
     {
-        object[] args = new object[1] { (object)value };
+        object[] args = new object[1] { value };
 
         int result = (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "", args);
 
@@ -600,7 +600,7 @@ internal sealed class SByteValue : ValueNode
     public override object GetBoxedValue()
     {
 
-        return (object)GetSByte();
+        return GetSByte();
     }
 
     public override void SetValue(object value)
@@ -691,72 +691,72 @@ internal sealed class SByteValue : ValueNode
         switch (other.GetKind())
         {
             case ValueKind.Boolean:
-                SetSByte(System.Convert.ToSByte(((BoolNode)(object) other).GetBool()));
+                SetSByte(System.Convert.ToSByte(((BoolNode)other).GetBool()));
 
                 break;
 
             case ValueKind.SByte:
-                SetSByte(((SByteValue)(object) other).GetSByte());
+                SetSByte(((SByteValue)other).GetSByte());
 
                 break;
 
             case ValueKind.Enum:
-                SetSByte(System.Convert.ToSByte((object)((EnumValueBox)(object) other).GetEnum()));
+                SetSByte(System.Convert.ToSByte(((EnumValueBox)other).GetEnum()));
 
                 break;
 
             case ValueKind.Byte:
-                SetSByte((sbyte)((ByteValueHolder)(object) other).Value());
+                SetSByte((sbyte)((ByteValueHolder)other).Value());
 
                 break;
 
             case ValueKind.Int16:
-                SetSByte((sbyte)((Int16Value)(object) other).GetValue());
+                SetSByte((sbyte)((Int16Value)other).GetValue());
 
                 break;
 
             case ValueKind.Int32:
-                SetSByte((sbyte)((IntValue)(object) other).GetValue());
+                SetSByte((sbyte)((IntValue)other).GetValue());
 
                 break;
 
             case ValueKind.UInt16:
-                SetSByte((sbyte)((UInt16Value)(object) other).GetValue());
+                SetSByte((sbyte)((UInt16Value)other).GetValue());
 
                 break;
 
             case ValueKind.UInt32:
-                SetSByte((sbyte)((UIntValue)(object) other).Value());
+                SetSByte((sbyte)((UIntValue)other).Value());
 
                 break;
 
             case ValueKind.Int64:
-                SetSByte((sbyte)((Int64Value)(object) other).GetLongValue());
+                SetSByte((sbyte)((Int64Value)other).GetLongValue());
 
                 break;
 
             case ValueKind.UInt64:
-                SetSByte((sbyte)((UInt64Value)(object) other).Value());
+                SetSByte((sbyte)((UInt64Value)other).Value());
 
                 break;
 
             case ValueKind.Object:
-                SetSByte(System.Convert.ToSByte(((ObjectValue)(object) other).Value()));
+                SetSByte(System.Convert.ToSByte(((ObjectValue)other).Value()));
 
                 break;
 
             case ValueKind.IntPtr:
-                SetSByte((sbyte)(int)(System.IntPtr)((IntPtrValue)(object) other).GetPointer());
+                SetSByte((sbyte)(int)((IntPtrValue)other).GetPointer());
 
                 break;
 
             case ValueKind.Single:
-                SetSByte((sbyte)((FloatNode)(object) other).GetValue());
+                SetSByte((sbyte)((FloatNode)other).GetValue());
 
                 break;
 
             case ValueKind.Double:
-                SetSByte((sbyte)((DoubleNode)(object) other).GetValue());
+                SetSByte((sbyte)((DoubleNode)other).GetValue());
 
                 break;
 

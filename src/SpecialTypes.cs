@@ -25,6 +25,6 @@ internal static class SpecialTypes
 	/// </summary>
 	public static bool IsNullable(Type type)
 	{
-		return type.IsGenericType && (object)type.GetGenericTypeDefinition() == (object)typeof(Nullable<>);
+		return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>);
 	}
 }

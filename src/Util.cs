@@ -14,7 +14,7 @@ internal static class ValueWrapping
 	{
 		Type baseType;
 		baseType = typeof(T);
-		return (object)type == (object)baseType || type.IsSubclassOf(baseType);
+		return type == baseType || type.IsSubclassOf(baseType);
 	}
 
 	public static ValueNode CreateWrapper(object value, Type type)
@@ -24,7 +24,7 @@ internal static class ValueWrapping
 		{
 			return node;
 		}
-		if ((object)type == null)
+		if (type == null)
 		{
 			if (value == null)
 			{
@@ -33,10 +33,10 @@ internal static class ValueWrapping
 			type = value.GetType();
 		}
 		type = TypeModifiers.UnwrapElementType(type);
-		if ((object)type == (object)SpecialTypes.objectType)
+		if (type == SpecialTypes.objectType)
 		{
 			node = new ObjectValue();
-			if (value != null && (object)value.GetType() != (object)SpecialTypes.objectType)
+			if (value != null && value.GetType() != SpecialTypes.objectType)
 			{
 				node.SetValueType(value.GetType());
 			}
@@ -120,7 +120,7 @@ internal static class ValueWrapping
 				{
 					enumValue = (Enum)Activator.CreateInstance(type);
 				}
-				else if ((object)type == (object)SpecialTypes.enumType && value is Enum)
+				else if (type == SpecialTypes.enumType && value is Enum)
 				{
 					enumValue = (Enum)value;
 				}
@@ -136,7 +136,7 @@ internal static class ValueWrapping
 				if (value == null)
 				{
 					object instance;
-					if ((object)type == (object)SpecialTypes.voidType)
+					if (type == SpecialTypes.voidType)
 					{
 						instance = FormatterServices.GetSafeUninitializedObject(SpecialTypes.voidType);
 					}
@@ -148,7 +148,7 @@ internal static class ValueWrapping
 				}
 				else
 				{
-					if ((object)value.GetType() != (object)type)
+					if (value.GetType() != type)
 					{
 						try
 						{
@@ -388,11 +388,11 @@ internal static class TypeEquality
 {
 	public static bool AreTypesEqual(Type first, Type second)
 	{
-		if ((object)first == (object)second)
+		if (first == second)
 		{
 			return true;
 		}
-		if ((object)first == null || (object)second == null)
+		if (first == null || second == null)
 		{
 			return false;
 		}
@@ -444,7 +444,7 @@ internal static class TypeEquality
 		{
 			second = second.GetGenericTypeDefinition();
 		}
-		if ((object)first == (object)second)
+		if (first == second)
 		{
 			return true;
 		}
@@ -753,7 +753,7 @@ internal sealed class Int64Value : ValueNode
 			SetLongValue((long)((UInt64Value)source).Value());
 			break;
 		case ValueKind.Enum:
-			SetLongValue(Convert.ToInt64((object)((EnumValueBox)source).GetEnum()));
+			SetLongValue(Convert.ToInt64(((EnumValueBox)source).GetEnum()));
 			break;
 		case ValueKind.Object:
 			SetLongValue(Convert.ToInt64(((ObjectValue)source).Value()));
@@ -781,12 +781,12 @@ internal static class DeviceQueries
 {
 	internal static int GetCount()
 	{
-		return (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "W5B)U%1NgY", (object[])null);
+		return (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "W5B)U%1NgY", null);
 	}
 
 	internal static bool IsEnabled()
 	{
-		return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "o\"tqJ%1NgY", (object[])null);
+		return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), "o\"tqJ%1NgY", null);
 	}
 }
 
@@ -870,7 +870,7 @@ internal sealed class UIntPtrValue : ValueNode
 			SetUIntPtrValue((UIntPtr)(ulong)((DoubleNode)source).GetValue());
 			break;
 		case ValueKind.Enum:
-			SetUIntPtrValue(new UIntPtr(Convert.ToUInt64((object)((EnumValueBox)source).GetEnum())));
+			SetUIntPtrValue(new UIntPtr(Convert.ToUInt64(((EnumValueBox)source).GetEnum())));
 			break;
 		default:
 			throw new ArgumentOutOfRangeException();
