@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using JALBETIX.IO.Ports.Protocol_v1;
@@ -236,7 +235,6 @@ internal sealed class FieldValueWrapper : ValueBase
 		fieldInfo = newFieldInfo;
 	}
 
-	[SpecialName]
 	public override ValueKind GetKind()
 	{
 		return ValueKind.Field;
@@ -677,7 +675,6 @@ internal sealed class Int64Value : ValueNode
 		value = newValue;
 	}
 
-	[SpecialName]
 	public override object GetBoxedValue()
 	{
 		object boxed;
@@ -685,7 +682,6 @@ internal sealed class Int64Value : ValueNode
 		return boxed;
 	}
 
-	[SpecialName]
 	public override void SetValue(object newValue)
 	{
 		if (newValue is ulong)
@@ -714,7 +710,6 @@ internal sealed class Int64Value : ValueNode
 		return copy;
 	}
 
-	[SpecialName]
 	public override ValueKind GetKind()
 	{
 		return ValueKind.Int64;
@@ -812,7 +807,6 @@ internal sealed class UIntPtrValue : ValueNode
 		return copy;
 	}
 
-	[SpecialName]
 	public override object GetBoxedValue()
 	{
 		object boxed;
@@ -820,13 +814,11 @@ internal sealed class UIntPtrValue : ValueNode
 		return boxed;
 	}
 
-	[SpecialName]
 	public override void SetValue(object newValue)
 	{
 		SetUIntPtrValue((nuint)newValue);
 	}
 
-	[SpecialName]
 	public override ValueKind GetKind()
 	{
 		return ValueKind.UIntPtr;
