@@ -11,8 +11,7 @@ internal static class ValueWrapping
 {
 	private static bool IsOrDerives<T>(Type type)
 	{
-		Type baseType;
-		baseType = typeof(T);
+		Type baseType = typeof(T);
 		return type == baseType || type.IsSubclassOf(baseType);
 	}
 
@@ -196,8 +195,7 @@ internal sealed class PortInvoker
 		object[] args;
 		args = new object[1];
 		args[0] = value;
-		bool result = (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
-		return result;
+		return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 
 	private static int InvokeIntCall(string value)
@@ -205,8 +203,7 @@ internal sealed class PortInvoker
 		object[] args;
 		args = new object[1];
 		args[0] = value;
-		int result = (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
-		return result;
+		return (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 }
 
@@ -243,8 +240,7 @@ internal sealed class FieldValueWrapper : ValueBase
 	public override ValueNode SetValue(ValueNode source)
 	{
 		SetValueType(source.GetValueType());
-		ValueKind kind;
-		kind = source.GetKind();
+		ValueKind kind = source.GetKind();
 		if (kind == ValueKind.Field)
 		{
 			SetValue2(((FieldValueWrapper)source).GetValue());
@@ -259,8 +255,7 @@ internal sealed class FieldValueWrapper : ValueBase
 
 	public override ValueNode Clone()
 	{
-		FieldValueWrapper copy;
-		copy = new FieldValueWrapper();
+		FieldValueWrapper copy = new FieldValueWrapper();
 		copy.SetValue2(value);
 		copy.SetFieldInfo(fieldInfo);
 		copy.SetValueType(GetValueType());
@@ -290,16 +285,13 @@ internal static class TypeModifiers
 
 	public static RankList<KeyIndexPair> GetModifierList(Type type)
 	{
-		RankList<KeyIndexPair> modifiers;
-		modifiers = new RankList<KeyIndexPair>();
-		Type current;
-		current = type;
+		RankList<KeyIndexPair> modifiers = new RankList<KeyIndexPair>();
+		Type current = type;
 		while (true)
 		{
 			if (current.IsArray)
 			{
-				KeyIndexPair arrayEntry;
-				arrayEntry = default(KeyIndexPair);
+				KeyIndexPair arrayEntry = default(KeyIndexPair);
 				arrayEntry.Key = RankKind.Array;
 				arrayEntry.Index = current.GetArrayRank();
 				modifiers.Push(arrayEntry);
@@ -323,16 +315,13 @@ internal static class TypeModifiers
 
 	public static RankList<KeyIndexPair> ParseModifiers(string typeName)
 	{
-		string name;
-		name = typeName;
-		RankList<KeyIndexPair> modifiers;
-		modifiers = new RankList<KeyIndexPair>();
+		string name = typeName;
+		RankList<KeyIndexPair> modifiers = new RankList<KeyIndexPair>();
 		while (true)
 		{
 			if (name.EndsWith(StringStore.Get(-316869102), StringComparison.Ordinal))
 			{
-				KeyIndexPair byRefEntry;
-				byRefEntry = default(KeyIndexPair);
+				KeyIndexPair byRefEntry = default(KeyIndexPair);
 				byRefEntry.Key = RankKind.ByRef;
 				modifiers.Push(byRefEntry);
 				name = name.Substring(0, name.Length - 1);
@@ -350,12 +339,10 @@ internal static class TypeModifiers
 
 	public static Type ApplyModifiers(Type type, RankList<KeyIndexPair> modifiers)
 	{
-		Type result;
-		result = type;
+		Type result = type;
 		while (modifiers.Count > 0)
 		{
-			KeyIndexPair entry;
-			entry = modifiers.Pop();
+			KeyIndexPair entry = modifiers.Pop();
 			switch (entry.Key)
 			{
 			case RankKind.Array:
@@ -454,9 +441,7 @@ internal static class TypeTags
 {
 	public static TypeTag GetTypeTag(int value)
 	{
-		int tag;
-		tag = value & -16777216;
-		return (TypeTag)tag;
+		return (TypeTag)(value & -16777216);
 	}
 }
 
@@ -494,9 +479,7 @@ internal sealed class ItemCollection
 		object[] args;
 		args = new object[1];
 		args[0] = this;
-		List<Item> entries;
-		entries = (List<Item>)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
-		return entries;
+		return (List<Item>)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 
 	private void Initialize(int count)
@@ -596,9 +579,7 @@ internal sealed class PortConfig : IComparable
 		object[] args;
 		args = new object[1];
 		args[0] = this;
-		string[] labels;
-		labels = (string[])Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
-		return labels;
+		return (string[])Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 
 	public ValueRange FindRange(string key)
@@ -607,9 +588,7 @@ internal sealed class PortConfig : IComparable
 		args = new object[2];
 		args[0] = this;
 		args[1] = key;
-		ValueRange range;
-		range = (ValueRange)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
-		return range;
+		return (ValueRange)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 
 	public int CompareTo(object other)
@@ -618,9 +597,7 @@ internal sealed class PortConfig : IComparable
 		args = new object[2];
 		args[0] = this;
 		args[1] = other;
-		int result;
-		result = (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
-		return result;
+		return (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 
 	private void Initialize(string name, string mark, string code, int channelCount, List<ValueRange> ranges, SweepRange format, FrameDecoder decoder)
@@ -677,9 +654,7 @@ internal sealed class Int64Value : ValueNode
 
 	public override object GetBoxedValue()
 	{
-		object boxed;
-		boxed = GetLongValue();
-		return boxed;
+		return GetLongValue();
 	}
 
 	public override void SetValue(object newValue)
@@ -809,9 +784,7 @@ internal sealed class UIntPtrValue : ValueNode
 
 	public override object GetBoxedValue()
 	{
-		object boxed;
-		boxed = GetUIntPtrValue();
-		return boxed;
+		return GetUIntPtrValue();
 	}
 
 	public override void SetValue(object newValue)
@@ -827,8 +800,7 @@ internal sealed class UIntPtrValue : ValueNode
 	public override ValueNode SetValue(ValueNode source)
 	{
 		SetValueType(source.GetValueType());
-		ValueKind kind;
-		kind = source.GetKind();
+		ValueKind kind = source.GetKind();
 		switch (kind)
 		{
 		case ValueKind.UIntPtr:
