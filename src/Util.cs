@@ -174,8 +174,7 @@ internal sealed class PortInvoker
 {
 	internal static bool InvokePortRead(ProSerialPort port, out string text)
 	{
-		object[] args;
-		args = new object[2];
+		object[] args = new object[2];
 		args[0] = port;
 		args[1] = null;
 		DynamicInvoker engine = Bridge.GetEngine();
@@ -192,16 +191,14 @@ internal sealed class PortInvoker
 
 	internal static bool InvokeStringCall(string value)
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = value;
 		return (bool)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 
 	private static int InvokeIntCall(string value)
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = value;
 		return (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
@@ -476,16 +473,14 @@ internal sealed class ItemCollection
 
 	public List<Item> GetEntries()
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = this;
 		return (List<Item>)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 
 	private void Initialize(int count)
 	{
-		object[] args;
-		args = new object[2];
+		object[] args = new object[2];
 		args[0] = this;
 		args[1] = count;
 		DynamicInvoker engine = Bridge.GetEngine();
@@ -576,16 +571,14 @@ internal sealed class PortConfig : IComparable
 
 	public string[] GetLabels()
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = this;
 		return (string[])Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
 	}
 
 	public ValueRange FindRange(string key)
 	{
-		object[] args;
-		args = new object[2];
+		object[] args = new object[2];
 		args[0] = this;
 		args[1] = key;
 		return (ValueRange)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
@@ -593,8 +586,7 @@ internal sealed class PortConfig : IComparable
 
 	public int CompareTo(object other)
 	{
-		object[] args;
-		args = new object[2];
+		object[] args = new object[2];
 		args[0] = this;
 		args[1] = other;
 		return (int)Bridge.GetEngine().Invoke(Bridge.GetResourceStream(), string.Empty, args);
@@ -602,8 +594,7 @@ internal sealed class PortConfig : IComparable
 
 	private void Initialize(string name, string mark, string code, int channelCount, List<ValueRange> ranges, SweepRange format, FrameDecoder decoder)
 	{
-		object[] args;
-		args = new object[8];
+		object[] args = new object[8];
 		args[0] = this;
 		args[1] = name;
 		args[2] = mark;
@@ -620,8 +611,7 @@ internal sealed class PortConfig : IComparable
 
 	private void Initialize(string name, string mark, string code, bool secureAccess, int channelCount, List<ValueRange> ranges, SweepRange format, FrameDecoder decoder)
 	{
-		object[] args;
-		args = new object[9];
+		object[] args = new object[9];
 		args[0] = this;
 		args[1] = name;
 		args[2] = mark;
@@ -864,8 +854,7 @@ public sealed class MainForm2 : Form
 
 	protected override void Dispose(bool disposing)
 	{
-		object[] args;
-		args = new object[2];
+		object[] args = new object[2];
 		args[0] = this;
 		args[1] = disposing;
 		DynamicInvoker engine = Bridge.GetEngine();
@@ -876,8 +865,7 @@ public sealed class MainForm2 : Form
 
 	private void LoadOptions()
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = this;
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
@@ -887,8 +875,7 @@ public sealed class MainForm2 : Form
 
 	private void RefreshOptions()
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = this;
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
@@ -898,8 +885,7 @@ public sealed class MainForm2 : Form
 
 	private void ApplyOptions()
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = this;
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
@@ -909,8 +895,7 @@ public sealed class MainForm2 : Form
 
 	private void UpdateState()
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = this;
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
@@ -920,8 +905,7 @@ public sealed class MainForm2 : Form
 
 	private void StoreSelection()
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = this;
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
@@ -931,8 +915,7 @@ public sealed class MainForm2 : Form
 
 	private void OnFormLoad(object sender, EventArgs e)
 	{
-		object[] args;
-		args = new object[3];
+		object[] args = new object[3];
 		args[0] = this;
 		args[1] = sender;
 		args[2] = e;
@@ -944,8 +927,7 @@ public sealed class MainForm2 : Form
 
 	private void OnConfirmClick(object sender, EventArgs e)
 	{
-		object[] args;
-		args = new object[3];
+		object[] args = new object[3];
 		args[0] = this;
 		args[1] = sender;
 		args[2] = e;
@@ -957,8 +939,7 @@ public sealed class MainForm2 : Form
 
 	private void OnCancelClick(object sender, EventArgs e)
 	{
-		object[] args;
-		args = new object[3];
+		object[] args = new object[3];
 		args[0] = this;
 		args[1] = sender;
 		args[2] = e;
@@ -970,8 +951,7 @@ public sealed class MainForm2 : Form
 
 	private void InitializeComponent()
 	{
-		object[] args;
-		args = new object[1];
+		object[] args = new object[1];
 		args[0] = this;
 		DynamicInvoker engine = Bridge.GetEngine();
 		Stream stream = Bridge.GetResourceStream();
